@@ -645,12 +645,13 @@ namespace ArchiveDownloader
                     row[1] = repKey.GetValue(valueNames[i], "_a_") as string;
                     this.dataGridViewReplace.Rows.Add(row);
                 }
+                repKey.Close();
             }
             else
             {
                 // The empty subkey is created here because OnClosing opens it for writing and does
                 // not create it. The default rows reach the registry only when the form closes.
-                Application.UserAppDataRegistry.CreateSubKey("Replacements");
+                Application.UserAppDataRegistry.CreateSubKey("Replacements").Close();
                 string[] row = new string[2];
                 row[0] = "?";
                 row[1] = "_q_";
@@ -718,8 +719,13 @@ namespace ArchiveDownloader
             Application.UserAppDataRegistry.SetValue("overwrite", this.radioButtonOverwrite.Checked);
             // This runs on every close, whether the dialog ends with OK or Cancel. The find text
             // is the value name, so two rows with the same find text leave only the last row's
-            // replacement stored.
+            // replacement stored. The stored rows are removed first, so a row whose find text
+            // was edited does not come back under its old name.
             Microsoft.Win32.RegistryKey repKey = Application.UserAppDataRegistry.OpenSubKey("Replacements", true);
+            foreach (string name in repKey.GetValueNames())
+            {
+                repKey.DeleteValue(name);
+            }
             for (int i = 0; i < this.dataGridViewReplace.Rows.Count; i++)
             {
                 // Rows added with "Add raw" and left with an empty cell have null values and are
@@ -729,6 +735,7 @@ namespace ArchiveDownloader
                     repKey.SetValue(this.dataGridViewReplace.Rows[i].Cells[0].Value.ToString(), this.dataGridViewReplace.Rows[i].Cells[1].Value.ToString());
                 }
             }
+            repKey.Close();
         }
 
 

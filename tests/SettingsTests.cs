@@ -93,6 +93,11 @@ namespace ArchiveDownloader.Tests
 
 			Assert.Equal(new[] { "!", "x" }, Application.UserAppDataRegistry.OpenSubKey("Replacements").GetValueNames().OrderBy(n => n));
 			Assert.Equal(new[] { new[] { "!", "_x_" }, new[] { "x", "_y_" } }, Rows(new Settings()).OrderBy(r => r[0]));
+
+			Settings edited = new Settings();
+			edited.dataGridViewReplace.Rows.Cast<DataGridViewRow>().First(r => "x".Equals(r.Cells[0].Value)).Cells[0].Value = "y";
+			Close(edited);
+			Assert.Equal(new[] { "!", "y" }, Application.UserAppDataRegistry.OpenSubKey("Replacements").GetValueNames().OrderBy(n => n));
 		}
 
 		[Fact]
