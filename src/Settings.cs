@@ -494,7 +494,7 @@ namespace ArchiveDownloader
             this.tabPageLang.TabIndex = 2;
             this.tabPageLang.Text = "Languages";
             this.tabPageLang.UseVisualStyleBackColor = true;
-            this.tabPageLang.Click += new System.EventHandler(this.tabPage1_Click);
+            this.tabPageLang.Click += new System.EventHandler(this.tabPageLang_Click);
             // 
             // groupBoxSelectLang
             // 
@@ -765,7 +765,7 @@ namespace ArchiveDownloader
             this.dataGridViewReplace.Rows.Add();
         }
 
-        private void tabPage1_Click(object sender, EventArgs e)
+        private void tabPageLang_Click(object sender, EventArgs e)
         {
 
         }
