@@ -613,10 +613,8 @@ namespace ArchiveDownloader
             // The decimal saved by OnClosing is stored as a string such as "3", so int.Parse reads
             // it back. NumericUpDown accepts only 1 to 20, and a stored value outside that range
             // makes the Value setter throw.
-            decimal num = int.Parse(Application.UserAppDataRegistry.GetValue("fileInfoThreads", 3.ToString()) as string);
-            this.numericUpDownFileInfo.Value = num;
-            decimal num1 = int.Parse(Application.UserAppDataRegistry.GetValue("fileDownloadThreads", 3.ToString()) as string);
-            this.numericUpDownFile.Value = num1;
+            this.numericUpDownFileInfo.Value = int.Parse(Application.UserAppDataRegistry.GetValue("fileInfoThreads", 3.ToString()) as string);
+            this.numericUpDownFile.Value = int.Parse(Application.UserAppDataRegistry.GetValue("fileDownloadThreads", 3.ToString()) as string);
             // The language index is handed to LangDic before the combo box is selected, so the
             // texts applied at the end of this method use the saved language.
             LangDic.LanguageIndex = int.Parse(Application.UserAppDataRegistry.GetValue("langIndex", 0.ToString()) as string);
@@ -706,14 +704,10 @@ namespace ArchiveDownloader
             Application.UserAppDataRegistry.SetValue("downloadRobotsTxt", this.checkBoxRobotsTxt.Checked);
             Application.UserAppDataRegistry.SetValue("downloadNewer", this.radioButtonNewer.Checked);
             Application.UserAppDataRegistry.SetValue("downloadOlder", this.radioButtonOlder.Checked);
-            decimal num = this.numericUpDownFileInfo.Value;
-            Application.UserAppDataRegistry.SetValue("fileInfoThreads", num);
-            num = this.numericUpDownFile.Value;
-            Application.UserAppDataRegistry.SetValue("fileDownloadThreads", num);
-            int value = this.comboBoxLang.SelectedIndex;
-            Application.UserAppDataRegistry.SetValue("langIndex", value.ToString());
-            value = this.comboBoxEncoding.SelectedIndex;
-            Application.UserAppDataRegistry.SetValue("encodingIndex", value.ToString());
+            Application.UserAppDataRegistry.SetValue("fileInfoThreads", this.numericUpDownFileInfo.Value);
+            Application.UserAppDataRegistry.SetValue("fileDownloadThreads", this.numericUpDownFile.Value);
+            Application.UserAppDataRegistry.SetValue("langIndex", this.comboBoxLang.SelectedIndex.ToString());
+            Application.UserAppDataRegistry.SetValue("encodingIndex", this.comboBoxEncoding.SelectedIndex.ToString());
             Application.UserAppDataRegistry.SetValue("askOverwrite", this.radioButtonAsk.Checked);
             Application.UserAppDataRegistry.SetValue("dontOverwrite", this.radioButtonDontOverwrite.Checked);
             Application.UserAppDataRegistry.SetValue("overwrite", this.radioButtonOverwrite.Checked);
@@ -741,10 +735,9 @@ namespace ArchiveDownloader
 
         public void LoadEncodings()
         {
-            Encoding enc = null;
             foreach (EncodingInfo info in Encoding.GetEncodings())
             {
-                enc = info.GetEncoding();
+                Encoding enc = info.GetEncoding();
                 // Only encodings that browsers can display are listed.
                 if (enc.IsBrowserDisplay)
                 {
